@@ -1,0 +1,126 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Windows.Forms;
+using Hydrobase;
+using System.Data;
+using HydroBugger;
+using WareForms;
+using HydrobaseSDK;
+
+namespace BackupFolderOpen
+{
+    public class BackupFolderOpen : GeneralPluginSDK
+    {
+        HydroBugger.HydroBugger Bugger = new HydroBugger.HydroBugger();
+        System.Windows.Forms.Button btnOpenExlporer = new Button();
+
+        public BackupFolderOpen()
+        {
+
+        }
+        public override void Dispose()
+        {
+            try
+            {
+                btnOpenExlporer.Dispose();
+            }
+            catch (Exception ex)
+            {
+                error(ex);
+            }
+        }
+        public override string GetHydroPluginVersion()
+        {
+            try
+            {
+                string ver = null;
+                ver = this.GetType().Assembly.GetName().Version.ToString();
+                return ver;
+            }
+            catch (Exception ex)
+            {
+                error(ex);
+            }
+            // Reached only after a failure has been reported; callers get null instead of a
+            // version.
+            return null;
+
+        }
+
+
+
+        public override string HydroPluginKind
+        {
+            get { return SDKBase.HydroPluginKind.View.ToString(); }
+        }
+        public override string Name
+        {
+            get { return "BackupFolderOpen"; }
+        }
+        public override void MakeAction(PluginContent plugcontent, WareForms.WareForm tForm, object tobj, params string[] tparam)
+        {
+            try
+            {
+                // Any one argument being non-null is enough to pass this check, so a null tForm
+                // still reaches Controls.Add and throws; the catch below reports it.
+                if ((plugcontent != null || tForm != null || tobj != null || tparam != null))
+                {
+                    btnOpenExlporer.Text = "Show Backup Folder";
+                    // Each call subscribes the handler again, so calling MakeAction twice makes
+                    // one click open the folder twice.
+                    btnOpenExlporer.Click += new EventHandler(butonclick);
+                    Point p = new Point();
+                    p.X = 546;
+                    p.Y = 110;
+                    btnOpenExlporer.Width = 75;
+                    btnOpenExlporer.Height = 50;
+                    btnOpenExlporer.Location = p;
+                    tForm.Controls.Add(btnOpenExlporer);
+                }
+            }
+            catch (Exception ex)
+            {
+                error(ex);
+            }
+        }
+
+        private void butonclick(object o, EventArgs arg)
+        {
+            try
+            {
+               
+                hydrobaseADO ado;
+                DataSet descOption;
+               
+                descOption = new DataSet();
+                ado = new hydrobaseADO();
+                ado.AttachDataBaseinDataSet(descOption, SDKBase.UserMainPath + "\\General.hbt");
+                // Only the table count is checked; an empty first table makes Rows[0] throw, and
+                // the catch reports it.
+                if ((!(descOption.Tables.Count <= 0 || descOption.Tables[0] == null)))
+                {
+                    Object[] values = descOption.Tables[0].Rows[0].ItemArray;
+                    // The second column of the first row is taken as the folder path;
+                    // Process.Start opens it through the shell.
+                    Process.Start(Convert.ToString(values[1]));
+                }
+               
+            }
+            catch (Exception ex)
+            {
+                error(ex);
+            }
+        }
+
+        internal void error(Exception e)
+        {
+
+            // GetHydroPluginVersion catches its own errors, so reporting cannot recurse here.
+            Bugger.TakeTheException2(e, this.Name, this.GetHydroPluginVersion());
+        }
+
+
+
+    }
+}
