@@ -363,7 +363,9 @@ namespace WareForms
                 if (name != null)
                 {
                     DataColumn dtc = new DataColumn(name);
-                    DataGridViewColumn dC = new DataGridViewColumn();
+                    DataGridViewColumn dC = new DataGridViewTextBoxColumn();
+                    dC.Name = name;
+                    dC.HeaderText = name;
                     this.Columns.Add(dC);
                 }
             }
