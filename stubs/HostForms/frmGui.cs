@@ -16,7 +16,6 @@ namespace wow_backtiup
             StatusStrip statusStrip = new StatusStrip();
             statusStrip.Items.Add(statusInfo);
             Controls.Add(statusStrip);
-            DefaultStatusStrip = statusStrip;
             ClientSize = new Size(640, 200);
         }
 
