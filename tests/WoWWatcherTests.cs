@@ -1,5 +1,7 @@
+using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using wow_backitupSDK;
 using wow_backtiup;
 using WoW_Watcher;
@@ -9,9 +11,9 @@ namespace Tests
 {
     public class WoWWatcherTests
     {
-        static Process StartWow()
+        static Process StartWow(string name = "Wow")
         {
-            string wow = Path.Combine(Pump.NewFolder(), "Wow");
+            string wow = Path.Combine(Pump.NewFolder(), name);
             File.Copy("/bin/sleep", wow);
             return Process.Start(wow, "60");
         }
@@ -45,13 +47,24 @@ namespace Tests
         }
 
         [Fact]
-        public void LeavesTheStatusAloneWithoutWow()
+        public void LeavesTheStatusAndOtherProcessesAloneWithoutWow()
         {
             frmGui form = new frmGui();
             form.statusInfo.Text = "Ready";
-            new Core().MakeAction(new PluginContent(), form);
-            Pump.Until(() => false, 1500);
-            Assert.Equal("Ready", form.statusInfo.Text);
+            Core core = new Core();
+            core.MakeAction(new PluginContent(), form);
+            Process other = StartWow("Wowzer");
+            try
+            {
+                Pump.Until(() => false, 1500);
+                Assert.Equal("Ready", form.statusInfo.Text);
+                typeof(Core).GetMethod("btnbackup_click2", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(core, new object[] { null, EventArgs.Empty });
+                Assert.False(other.WaitForExit(1000));
+            }
+            finally
+            {
+                other.Kill();
+            }
         }
     }
 }

@@ -45,11 +45,12 @@ public class Core:wow_backitupSDK.GeneralPluginSDK
      
 	public override void Dispose()
 	{
+		wowtimer.Dispose();
 	}
         void exitedevent(object send, EventArgs ev)
         {
-        	// Runs on the process's event thread; Stop is idempotent, so repeated calls have no
-        	// further effect.
+        	// Runs on the form's thread (SynchronizingObject); Stop is idempotent, so repeated calls
+        	// have no further effect.
         	wowtimer.Stop();
         	wowtimer.Stop();
         }
@@ -62,17 +63,20 @@ public class Core:wow_backitupSDK.GeneralPluginSDK
             arproc = Process.GetProcesses();
         if (arproc != null){
             foreach (Process pd in arproc){
-                        // ProcessName has no ".exe" extension, so only the "Wow" test can match;
-                        // the match is a case-sensitive substring, so names merely containing
-                        // "Wow" also count.
-                        if (pd.ProcessName.Contains(wowappname)
-                            || pd.ProcessName.Contains(wowfilename)
-                            || pd.ProcessName.Contains("World of Warcraft")) {
+                        // ProcessName has no ".exe" extension, so the "Wow.exe" test never
+                        // matches; the name must match exactly, case-sensitive.
+                        if (pd.ProcessName == wowappname
+                            || pd.ProcessName == wowfilename
+                            || pd.ProcessName == "World of Warcraft") {
                                 tform.statusInfo.Text= "World of Warcraft is open";
+                    // The Exited handler is attached once, to the first game process found, and
+                    // raised on the form's thread.
+                    if (!wowopened) {
+                    wowopened = true;
+                    pd.SynchronizingObject = tform;
                     pd.EnableRaisingEvents= true;
-                    // A new Exited handler is attached on every tick while the game runs, so one
-                    // exit can raise it many times.
                     pd.Exited += new EventHandler(exitedevent);
+                    }
                                 break;
                 }
             }
@@ -89,14 +93,16 @@ public class Core:wow_backitupSDK.GeneralPluginSDK
             {
                 foreach (Process pd in arproc)
                 {
-                    if (pd.ProcessName.Contains(wowappname)
-                        || pd.ProcessName.Contains(wowfilename)
-                        || pd.ProcessName.Contains("World of Warcraft"))
+                    if (pd.ProcessName == wowappname
+                        || pd.ProcessName == wowfilename
+                        || pd.ProcessName == "World of Warcraft")
                     {
                         tform.statusInfo.Text = "World of Warcraft is open";
                         pd.EnableRaisingEvents = true;
-                        // Only the first matching process is killed before the base backup runs.
+                        // Only the first matching process is killed, and the base backup runs
+                        // once it has exited.
                         pd.Kill();
+                        pd.WaitForExit();
                         break;
                     }
                 }
