@@ -1,6 +1,7 @@
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WareForms;
 using Xunit;
@@ -124,6 +125,7 @@ namespace Tests
             Assert.Equal("Go", box.Controls.OfType<Button>().Single().Text);
             box.Show();
             Assert.True(Pump.Until(() => box.IsDisposed, 3000));
+            Assert.False(((Timer)typeof(timeLimitedMessageBox).GetField("tmrTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)).Enabled);
         }
 
         [Fact]

@@ -206,7 +206,7 @@ namespace WareForms
             }
             catch (Exception logIt)
             {
-                Bugger.TakeTheException2(logIt, "WareForms", GetWareFormsVersion());
+                Bugger.TakeTheException2(logIt, "WareForms", null);
                 return null;
             }
         }
@@ -269,6 +269,7 @@ namespace WareForms
 
 
                     int i, j;
+                    Records.Items.Clear();
                     DataRow[] dRow = Table.Select();
                     // IndexOf gives -1 for an unknown column. The first row read then throws and
                     // the catch logs it, so no item is added.
@@ -279,9 +280,8 @@ namespace WareForms
                         for (i = 0; i < dRow.Length; i++)
                         {
                           
-                                // Items are appended without clearing, so calling this twice lists
-                                // every value twice. Convert.ToString turns DBNull into an empty
-                                // string.
+                                // The list was cleared above, so a second call lists each value
+                                // once. Convert.ToString turns DBNull into an empty string.
                                 Records.Items.Add(Convert.ToString(dRow[i][j]));
                            
                         }
@@ -464,9 +464,9 @@ namespace WareForms
             {
                 if (Folder != null)
                 {
-                    // Both branches append to Items without clearing, so each call adds the
-                    // folder's files again. Directory.GetFiles returns full paths of files in the
-                    // top folder only.
+                    // Each call replaces the list. Directory.GetFiles returns full paths of
+                    // files in the top folder only.
+                    this.Items.Clear();
                     if (string.IsNullOrEmpty(FileExtension))
                     {
                         Files = System.IO.Directory.GetFiles(Folder);
@@ -491,9 +491,7 @@ namespace WareForms
                             }
                         }
 
-                        // Files is rebuilt from every entry in Items, including entries left by
-                        // earlier calls. The unfiltered branch sets Files to this call's listing
-                        // only.
+                        // Files is rebuilt from the entries this call put in Items.
                         string[] tempFiles = new string[Items.Count];
                         for (int i = 0; i < this.Items.Count; i++)
                         { tempFiles[i] = Convert.ToString(Items[i]); }
@@ -621,6 +619,7 @@ namespace WareForms
                     Point point = new Point();
                     string sText = tlabel.Text;
                     SizeF sizeF = new SizeF(g.MeasureString(sText, tlabel.Font));
+                    g.Dispose();
                     if (sizeF.Width > tlabel.Width)
                     {
                         // The row count divides the one-line text width by the label width,
@@ -705,8 +704,7 @@ namespace WareForms
         public WareTimer() { }
         public WareTimer(System.ComponentModel.IContainer container)
         {
-            
-            
+            container.Add(this);
         }
         /// <summary>
         /// This hides Timer.Start instead of overriding it. A call made through a
@@ -786,7 +784,7 @@ namespace WareForms
             }
             catch (Exception logIt)
             {
-                Bugger.TakeTheException2(logIt, "WareForms", GetWareFormsVersion());
+                Bugger.TakeTheException2(logIt, "WareForms", null);
                 return null;
             }
         }
