@@ -40,7 +40,7 @@ namespace BackupFolderOpen
             }
             catch (Exception ex)
             {
-                error(ex);
+                Bugger.TakeTheException2(ex, this.Name, null);
             }
             // Reached only after a failure has been reported; callers get null instead of a
             // version.
@@ -96,9 +96,8 @@ namespace BackupFolderOpen
                 descOption = new DataSet();
                 ado = new hydrobaseADO();
                 ado.AttachDataBaseinDataSet(descOption, SDKBase.UserMainPath + "\\General.hbt");
-                // Only the table count is checked; an empty first table makes Rows[0] throw, and
-                // the catch reports it.
-                if ((!(descOption.Tables.Count <= 0 || descOption.Tables[0] == null)))
+                // Nothing is opened when there is no table or the first table has no rows.
+                if ((!(descOption.Tables.Count <= 0 || descOption.Tables[0] == null || descOption.Tables[0].Rows.Count <= 0)))
                 {
                     Object[] values = descOption.Tables[0].Rows[0].ItemArray;
                     // The second column of the first row is taken as the folder path;
@@ -116,7 +115,8 @@ namespace BackupFolderOpen
         internal void error(Exception e)
         {
 
-            // GetHydroPluginVersion catches its own errors, so reporting cannot recurse here.
+            // GetHydroPluginVersion reports its own errors without calling back here, so reporting
+            // cannot recurse.
             Bugger.TakeTheException2(e, this.Name, this.GetHydroPluginVersion());
         }
 
