@@ -13,7 +13,7 @@ namespace BackupFolderOpen
     public class BackupFolderOpen : GeneralPluginSDK
     {
         HydroBugger.HydroBugger Bugger = new HydroBugger.HydroBugger();
-        System.Windows.Forms.Button btnOpenExlporer = new Button();
+        System.Windows.Forms.Button btnOpenExplorer = new Button();
 
         public BackupFolderOpen()
         {
@@ -23,7 +23,7 @@ namespace BackupFolderOpen
         {
             try
             {
-                btnOpenExlporer.Dispose();
+                btnOpenExplorer.Dispose();
             }
             catch (Exception ex)
             {
@@ -34,9 +34,7 @@ namespace BackupFolderOpen
         {
             try
             {
-                string ver = null;
-                ver = this.GetType().Assembly.GetName().Version.ToString();
-                return ver;
+                return this.GetType().Assembly.GetName().Version.ToString();
             }
             catch (Exception ex)
             {
@@ -64,19 +62,16 @@ namespace BackupFolderOpen
             {
                 // Any one argument being non-null is enough to pass this check, so a null tForm
                 // still reaches Controls.Add and throws; the catch below reports it.
-                if ((plugcontent != null || tForm != null || tobj != null || tparam != null))
+                if (plugcontent != null || tForm != null || tobj != null || tparam != null)
                 {
-                    btnOpenExlporer.Text = "Show Backup Folder";
+                    btnOpenExplorer.Text = "Show Backup Folder";
                     // Each call subscribes the handler again, so calling MakeAction twice makes
                     // one click open the folder twice.
-                    btnOpenExlporer.Click += new EventHandler(butonclick);
-                    Point p = new Point();
-                    p.X = 546;
-                    p.Y = 110;
-                    btnOpenExlporer.Width = 75;
-                    btnOpenExlporer.Height = 50;
-                    btnOpenExlporer.Location = p;
-                    tForm.Controls.Add(btnOpenExlporer);
+                    btnOpenExplorer.Click += new EventHandler(btnOpenExplorer_Click);
+                    btnOpenExplorer.Width = 75;
+                    btnOpenExplorer.Height = 50;
+                    btnOpenExplorer.Location = new Point(546, 110);
+                    tForm.Controls.Add(btnOpenExplorer);
                 }
             }
             catch (Exception ex)
@@ -85,19 +80,16 @@ namespace BackupFolderOpen
             }
         }
 
-        private void butonclick(object o, EventArgs arg)
+        private void btnOpenExplorer_Click(object o, EventArgs arg)
         {
             try
             {
                
-                hydrobaseADO ado;
-                DataSet descOption;
-               
-                descOption = new DataSet();
-                ado = new hydrobaseADO();
+                DataSet descOption = new DataSet();
+                hydrobaseADO ado = new hydrobaseADO();
                 ado.AttachDataBaseinDataSet(descOption, SDKBase.UserMainPath + "\\General.hbt");
                 // Nothing is opened when there is no table or the first table has no rows.
-                if ((!(descOption.Tables.Count <= 0 || descOption.Tables[0] == null || descOption.Tables[0].Rows.Count <= 0)))
+                if (!(descOption.Tables.Count <= 0 || descOption.Tables[0] == null || descOption.Tables[0].Rows.Count <= 0))
                 {
                     Object[] values = descOption.Tables[0].Rows[0].ItemArray;
                     // The second column of the first row is taken as the folder path;
