@@ -362,7 +362,6 @@ namespace WareForms
             {
                 if (name != null)
                 {
-                    DataColumn dtc = new DataColumn(name);
                     DataGridViewColumn dC = new DataGridViewTextBoxColumn();
                     dC.Name = name;
                     dC.HeaderText = name;
@@ -616,9 +615,7 @@ namespace WareForms
                 {
 
                     Graphics g = CreateGraphics();
-                    Point point = new Point();
-                    string sText = tlabel.Text;
-                    SizeF sizeF = new SizeF(g.MeasureString(sText, tlabel.Font));
+                    SizeF sizeF = g.MeasureString(tlabel.Text, tlabel.Font);
                     g.Dispose();
                     if (sizeF.Width > tlabel.Width)
                     {
@@ -635,8 +632,6 @@ namespace WareForms
                     {
                         // Both branches set the form height to label + button + 50. With the
                         // designer sizes that is 49 + 26 + 50 = 125.
-                        point.X = this.Height - tlabel.Height;
-                        point.Y = btnOk.Location.Y;
                         tlabel.Size = new Size(tlabel.Width, tlabel.Height);
                         this.Height = tlabel.Height + btnOk.Height + 50;
                     }
