@@ -37,9 +37,7 @@ public class Core:wow_backitupSDK.GeneralPluginSDK
 
      public override string GetPluginVersion()
      {
-                string version =null;
-                version =  GetType().Assembly.GetName().Version.ToString();
-                return version;
+                return GetType().Assembly.GetName().Version.ToString();
      }
      
      
@@ -49,9 +47,7 @@ public class Core:wow_backitupSDK.GeneralPluginSDK
 	}
         void exitedevent(object send, EventArgs ev)
         {
-        	// Runs on the form's thread (SynchronizingObject); Stop is idempotent, so repeated calls
-        	// have no further effect.
-        	wowtimer.Stop();
+        	// Runs on the form's thread (SynchronizingObject).
         	wowtimer.Stop();
         }
        
