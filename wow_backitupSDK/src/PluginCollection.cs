@@ -31,7 +31,7 @@ namespace wow_backitupSDK
 		{
 			get
 			{
-				return ((GeneralPluginSDK)(List[index]));
+				return (GeneralPluginSDK)List[index];
 			}
 		}
 		
@@ -41,13 +41,13 @@ namespace wow_backitupSDK
 		/// </summary>
 		public int Add(GeneralPluginSDK value)
 		{
-			return(List.Add(value));
+			return List.Add(value);
 		}
 		
 		public void AddRange(GeneralPluginSDK[] value)
 		{
 			// A null array throws NullReferenceException before anything is added.
-			for (int i = 0; ((i) < (value.Length)); i = ((i) + (1)))
+			for (int i = 0; i < value.Length; i++)
 			{
 				this.Add(value[i]);
 			}
@@ -55,15 +55,15 @@ namespace wow_backitupSDK
 		
 		public void AddRange(PluginCollection value)
 		{
-			for (int i = 0; ((i) < (value.Count)); i = ((i) + (1)))
+			for (int i = 0; i < value.Count; i++)
 			{
-				this.Add(((GeneralPluginSDK)(value.List[i])));
+				this.Add((GeneralPluginSDK)value.List[i]);
 			}
 		}
 		
 		public bool Contains(GeneralPluginSDK value)
 		{
-			return(List.Contains(value));
+			return List.Contains(value);
 		}
 		
 		public void CopyTo(GeneralPluginSDK[] array, int index)
@@ -83,7 +83,7 @@ namespace wow_backitupSDK
 		
 		public int IndexOf(GeneralPluginSDK value)
 		{
-			return(List.IndexOf(value));
+			return List.IndexOf(value);
 		}
 		
 		public void Insert(int index, GeneralPluginSDK value)
@@ -107,28 +107,25 @@ namespace wow_backitupSDK
 			return new PluginCollectionEnumerator(this);
 		}
 		
-		public class PluginCollectionEnumerator : object, System.Collections.IEnumerator
+		public class PluginCollectionEnumerator : System.Collections.IEnumerator
 		{
 			private System.Collections.IEnumerator _enumerator;
-
-            private System.Collections.IEnumerable _temp;
 			
 		    public PluginCollectionEnumerator(PluginCollection mappings)
 			{
-				this._temp = ((System.Collections.IEnumerable)(mappings));
                 // Wraps the collection's own enumerator. Changing the collection during
                 // enumeration makes MoveNext throw InvalidOperationException.
-                this._enumerator = _temp.GetEnumerator();
+                this._enumerator = ((System.Collections.IEnumerable)mappings).GetEnumerator();
 			}
 			
 			public GeneralPluginSDK Current
 			{
-                get { return ((GeneralPluginSDK)(this._enumerator.Current)); }
+                get { return (GeneralPluginSDK)this._enumerator.Current; }
 			}
 			
 			object System.Collections.IEnumerator.Current
 			{
-                get { return (this._enumerator.Current); }
+                get { return this._enumerator.Current; }
 			}
 			
 			public bool MoveNext()

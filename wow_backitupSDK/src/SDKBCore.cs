@@ -20,13 +20,7 @@ namespace wow_backitupSDK
         {
             try
             {
-                string version = null;
-
-                Assembly assembly = Assembly.GetExecutingAssembly();
-
-                version = assembly.GetName().Version.ToString();
-
-                return version;
+                return Assembly.GetExecutingAssembly().GetName().Version.ToString();
             }
             catch (Exception err)
             {

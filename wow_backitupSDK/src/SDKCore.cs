@@ -16,11 +16,7 @@ namespace wow_backitupSDK
         {
             try
             {
-
-                string ver = null;
-
-                ver = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-                return ver;
+                return Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
             }
             catch (Exception ex)
